@@ -156,7 +156,7 @@ namespace TALDAVEL.Framework.Utils.ExtensionMethod
 		/// </summary>
 		/// <param name="sTheValue"></param>
 		/// <returns></returns>
-		public static bool JudgeIsCouldConversionDateTime(object sTheValue)
+		public static bool JudgeIsCouldConversionDateTime(this object sTheValue)
 		{
 			try
 			{
