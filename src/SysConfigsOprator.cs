@@ -892,10 +892,9 @@ namespace TALDAVEL.Framework.Utils
                 {
                     return false;
                 }
-                // Removing a child while iterating the live ChildNodes list shifts the nodes, so
-                // the node right after a removed match is skipped; a second adjacent duplicate can
-                // survive.
-                foreach (XmlNode oneNode in nodeLst)
+                // The walk goes over a copy of the child list, so removing a match does not end it
+                // and every matching record goes.
+                foreach (XmlNode oneNode in nodeLst.Cast<XmlNode>().ToList())
                 {
                     if (oneNode.Attributes["ProjectPath"].Value == sPrjPath && this.ToGetProjectNameByPath(oneNode.Attributes["ProjectPath"].Value) == sPrjName)
                     {
