@@ -77,7 +77,7 @@ namespace TALDAVEL.Framework.Utils.Views
             if (IsExportOrImport)
                 SetExportImportButton(text);
             else
-                SetButton(buttons);
+                SetButton(buttons, text);
 
             //设置Icon
             if (icon == Utility.MsgBoxIcon.Error)
@@ -113,7 +113,7 @@ namespace TALDAVEL.Framework.Utils.Views
         /// Buttons are 70 pixels wide and placed relative to the panel centre, 30 pixels above the
         /// panel's bottom edge.
         /// </summary>
-        private void SetButton(Utility.MsgBoxButtons buttons)
+        private void SetButton(Utility.MsgBoxButtons buttons, string text)
         {
             // The horizontal offsets keep about a 5-pixel gap between buttons. For a two-button
             // set they are -80 and +5, and for a three-button set -120, -35 and +50.
@@ -332,8 +332,8 @@ namespace TALDAVEL.Framework.Utils.Views
                     this.pnlButtonContainer.Controls.Add(btnRetryCancelCancel);
                     break;
 
-                // Copy returns the same OK result as the OK button and does not touch the
-                // clipboard here, so a caller cannot tell the two apart.
+                // Copy puts the message text on the clipboard, then closes with OK like the OK
+                // button.
                 case Utility.MsgBoxButtons.OKCopy:
                     xpositon = centerPosition - 80;
                     ypostion = ypositon - 30;
@@ -360,6 +360,7 @@ namespace TALDAVEL.Framework.Utils.Views
                     btnOKCopyCopy.Text = "复制";
                     btnOKCopyCopy.Click += delegate (object sender, System.EventArgs e)
                     {
+                        Clipboard.SetText(text);
                         this.DialogResult = System.Windows.Forms.DialogResult.OK;
                     };
                     this.pnlButtonContainer.Controls.Add(btnOKCopyCopy);
