@@ -28,9 +28,10 @@ namespace TALDAVEL.Framework.Utils
             if (!File.Exists(fileFullName)) return null;
             Bitmap bitmap;
 
-            // The source image is disposed so the file is not left locked. The 20x20 copy is a
-            // separate bitmap that does not depend on it.
-            using (Image imge = Image.FromFile(fileFullName))
+            // The source image and its file stream are disposed so the file is not left locked.
+            // The 20x20 copy is a separate bitmap that does not depend on them.
+            using (FileStream stream = File.OpenRead(fileFullName))
+            using (Image imge = Image.FromStream(stream))
             {
                 bitmap = new Bitmap(imge, new Size(20, 20));
             }

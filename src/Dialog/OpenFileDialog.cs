@@ -90,11 +90,11 @@ namespace TALDAVEL.Framework.Utils.Dialog
         }
 
         /// <summary>
-        /// Does nothing; earlier settings on the wrapped dialog stay in place.
+        /// Resets every setting of the wrapped dialog to its default.
         /// </summary>
         public void Reset()
         {
-            ;
+            fileDialog.Reset();
         }
 
         public bool ShowDialog()

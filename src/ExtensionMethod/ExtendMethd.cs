@@ -72,9 +72,9 @@ namespace TALDAVEL.Framework.Utils.ExtensionMethod
 			if (value == null) return 0;
 			double dRst;
 			Double.TryParse(value.ToString(), out dRst);
-			// Only positive values are rounded; zero and negative values are returned with every
-			// decimal place. For example 2.345 with w=2 gives 2.35, while -2.345 stays -2.345.
-			if (dRst > 0)
+			// Positive and negative values are rounded alike. For example 2.345 with w=2 gives
+			// 2.35, and -2.345 gives -2.35.
+			if (dRst != 0)
 			{
                     // AwayFromZero sends midpoints up, so 2.5 with w=0 gives 3, where the default
                     // banker's rounding would give 2.
@@ -141,7 +141,7 @@ namespace TALDAVEL.Framework.Utils.ExtensionMethod
 			if (value == null) return Decimal.Zero;
 			decimal dRst;
 			Decimal.TryParse(value.ToString(), out dRst);
-			if (dRst > 0)
+			if (dRst != 0)
 			{
                     dRst = Math.Round(dRst, w, MidpointRounding.AwayFromZero);
 			}

@@ -83,15 +83,16 @@ namespace TALDAVEL.Framework.Utils.Helper
 
         /// <summary>
         /// Counts width with Chinese characters as 2 and everything else as 1. Once the count
-        /// exceeds maxLen, it records the current index and resets the count to 0.
+        /// exceeds maxLen, it records the current index and restarts the count at the width of
+        /// the character that begins the new line.
         /// </summary>
         private static ArrayList buildInsertIndexList(String str, int maxLen)
         {
             int strLen = 0;
             ArrayList tmp = new ArrayList();
-            // The loop starts at 1, so the first character is never counted. An empty or
+            // Every character is counted; no break goes before the first one, so an empty or
             // one-character string gives no breaks.
-            for (int i = 1; i < str.Length; i++)
+            for (int i = 0; i < str.Length; i++)
             {
                 if (IsChinese(str[i]))
                 {
@@ -101,13 +102,11 @@ namespace TALDAVEL.Framework.Utils.Helper
                 {
                     strLen++;
                 }
-                // The count resets to 0 rather than to the width of the character at i, even
-                // though the break goes before that character. So that character's width is not
-                // counted in the next line. For example, with maxLen 4 and "aaaaaaa", the first
-                // break lands at index 5.
-                if (strLen > maxLen)
+                // The break goes before the character at i, so the next line starts with its
+                // width. For example, with maxLen 4 and "aaaaaaa", the first break lands at index 4.
+                if (strLen > maxLen && i > 0)
                 {
-                    strLen = 0;
+                    strLen = IsChinese(str[i]) ? 2 : 1;
                     tmp.Add(i);
                 }
             }
