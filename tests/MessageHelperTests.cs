@@ -42,16 +42,23 @@ namespace TALDAVEL.Framework.Utils.Tests
 
         /// <summary>
         /// Calls show and, each time a new form opens on top, records its caption and texts in
-        /// seen, then runs the next step on it.
+        /// seen, then runs the next step on it. Forms still open after 20 seconds are closed, so a
+        /// failing step ends the test instead of hanging it.
         /// </summary>
         private DialogResult Answer(Func<DialogResult> show, params Action<Form>[] steps)
         {
             int next = 0;
             Form last = null;
+            DateTime deadline = DateTime.Now.AddSeconds(20);
             using (Timer timer = new Timer { Interval = 100 })
             {
                 timer.Tick += delegate
                 {
+                    if (DateTime.Now > deadline)
+                    {
+                        Application.OpenForms.Cast<Form>().Where(form => form != owner).ToList().ForEach(form => form.Close());
+                        return;
+                    }
                     Form top = Application.OpenForms.Cast<Form>().LastOrDefault(form => form.Visible);
                     if (top == null || top == last || top == owner || next >= steps.Length) return;
                     last = top;
