@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
@@ -57,6 +58,13 @@ namespace TALDAVEL.Framework.Utils.Tests
             return File.Exists(log) ? Array.FindAll(File.ReadAllLines(log), line => line.Contains("冒泡提示 时异常，")).Length : 0;
         }
 
+        private static int HoverHandlers(Control control)
+        {
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(control);
+            object key = typeof(Control).GetField("MouseEnterEvent", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            return events[key]?.GetInvocationList().Length ?? 0;
+        }
+
         [Fact]
         public void ShowsAHintOnAControl()
         {
@@ -68,8 +76,11 @@ namespace TALDAVEL.Framework.Utils.Tests
                 int errors = LoggedHintErrors();
 
                 ShowToolTipHelper.NewToolTip(button, "内容", title: "标题");
+                ShowToolTipHelper.NewToolTip(button, "内容", title: "标题");
                 Application.DoEvents();
                 Assert.Equal(errors, LoggedHintErrors());
+                // Each new hint releases the one before, so a control keeps a single hover hook.
+                Assert.Equal(1, HoverHandlers(button));
 
                 ShowToolTipHelper.NewToolTip(button, "内容", showTime: -1);
                 Assert.Equal(errors + 1, LoggedHintErrors());

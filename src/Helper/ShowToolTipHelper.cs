@@ -113,6 +113,11 @@ namespace TALDAVEL.Framework.Utils.Helper
             return tmp;
         }
         /// <summary>
+        /// The controller of the last hint, released when the next hint is shown.
+        /// </summary>
+        private static ToolTipController lastToolTipController;
+
+        /// <summary>
         /// 冒泡提示
         /// </summary>
         /// <param name="ctl">控件</param>
@@ -127,10 +132,13 @@ namespace TALDAVEL.Framework.Utils.Helper
         /// <param name="imgList"></param>
         public static void NewToolTip(System.Windows.Forms.Control ctl, string content, bool isAutoHide = false, int imgIndex = 0, string title = "", int showTime = 5000, DevExpress.Utils.ToolTipType toolTipType = ToolTipType.SuperTip, ToolTipIconType tipIconType = ToolTipIconType.None, ToolTipLocation tipLocation = ToolTipLocation.BottomLeft, ImageList imgList = null)
         {
-            // A new controller is created on every call and is not disposed here.
+            // A new controller is created on every call; the one before is disposed, which closes
+            // its hint and unhooks it from its control.
             try
             {
                 ToolTipController toolTipController = new ToolTipController();
+                lastToolTipController?.Dispose();
+                lastToolTipController = toolTipController;
                 ToolTipControllerShowEventArgs e = toolTipController.CreateShowArgs();
                 if (string.IsNullOrEmpty(content))
                 {
@@ -142,6 +150,7 @@ namespace TALDAVEL.Framework.Utils.Helper
                 {
                     title = "温馨提示";
                 }
+                toolTipController.ToolTipType = toolTipType;
                 toolTipController.ImageList = imgList;
                 // Without an image list the index is forced to 0, whatever imgIndex was passed.
                 toolTipController.ImageIndex = imgList == null ? 0 : imgIndex;

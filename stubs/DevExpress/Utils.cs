@@ -55,11 +55,13 @@ namespace DevExpress.Utils
     }
 
     /// <summary>
-    /// Stand-in: shows hints on controls through a Windows Forms ToolTip.
+    /// Stand-in: shows hints through a Windows Forms ToolTip, and the control's hint while the mouse
+    /// is over it. Dispose unhooks the controls.
     /// </summary>
-    public class ToolTipController
+    public class ToolTipController : System.ComponentModel.Component
     {
         private readonly ToolTip toolTip = new ToolTip();
+        private readonly Dictionary<Control, string> hoverTexts = new Dictionary<Control, string>();
         private Control hintControl;
 
         public ImageList ImageList { get; set; }
@@ -69,6 +71,7 @@ namespace DevExpress.Utils
         public bool ShowBeak { get => toolTip.IsBalloon; set => toolTip.IsBalloon = value; }
         public int AutoPopDelay { get => toolTip.AutoPopDelay; set => toolTip.AutoPopDelay = value; }
         public bool Active { get => toolTip.Active; set => toolTip.Active = value; }
+        public ToolTipType ToolTipType { get; set; }
 
         public ToolTipControllerShowEventArgs CreateShowArgs()
         {
@@ -77,7 +80,22 @@ namespace DevExpress.Utils
 
         public void SetToolTip(Control control, string text)
         {
-            toolTip.SetToolTip(control, text);
+            if (!hoverTexts.ContainsKey(control))
+            {
+                control.MouseEnter += ShowHoverHint;
+                control.MouseLeave += HideHoverHint;
+            }
+            hoverTexts[control] = text;
+        }
+
+        private void ShowHoverHint(object sender, System.EventArgs e)
+        {
+            if (Active) ShowHint(hoverTexts[(Control)sender], toolTip.ToolTipTitle, (Control)sender, ToolTipLocation.BottomLeft);
+        }
+
+        private void HideHoverHint(object sender, System.EventArgs e)
+        {
+            HideHint();
         }
 
         public void SetTitle(Control control, string title)
@@ -103,6 +121,20 @@ namespace DevExpress.Utils
             toolTip.ToolTipTitle = title;
             hintControl = control;
             toolTip.Show(text, control, new Point(0, control.Height), AutoPopDelay);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+            {
+                foreach (Control control in hoverTexts.Keys)
+                {
+                    control.MouseEnter -= ShowHoverHint;
+                    control.MouseLeave -= HideHoverHint;
+                }
+                toolTip.Dispose();
+            }
+            base.Dispose(disposing);
         }
     }
 }
