@@ -92,14 +92,16 @@ namespace TALDAVEL.Framework.Utils
         private static string GetPythonPath()
         {
             string executePath = "";
+            // The keys are closed in finally, whether the lookup succeeds or not.
+            RegistryKey localKey = null, pythonKey = null, targetKey = null;
             try
             {
                 // Chooses the registry view by operating system bitness, so a 32-bit process on
                 // 64-bit Windows still reads the 64-bit hive.
-                RegistryKey localKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
-                RegistryKey pythonKey = localKey.OpenSubKey(RegistryPythonDefaultKey);
+                localKey = RegistryKey.OpenBaseKey(RegistryHive.LocalMachine, Environment.Is64BitOperatingSystem ? RegistryView.Registry64 : RegistryView.Registry32);
+                pythonKey = localKey.OpenSubKey(RegistryPythonDefaultKey);
                 string targetKeyName = pythonKey.GetSubKeyNames().Contains(RegistryPythonTargetKey64) ? RegistryPythonTargetKey64 : RegistryPythonTargetKey32;
-                RegistryKey targetKey = localKey.OpenSubKey(Path.Combine(RegistryPythonDefaultKey, targetKeyName));
+                targetKey = localKey.OpenSubKey(Path.Combine(RegistryPythonDefaultKey, targetKeyName));
                 string[] valueNames = targetKey.GetValueNames();
                 foreach (var name in valueNames)
                 {
@@ -115,6 +117,12 @@ namespace TALDAVEL.Framework.Utils
                 // A missing key gives a null reference that lands here; the result is then an
                 // empty string.
                 LogAPI.Debug(string.Format("GetPythonPath:{0}", e));
+            }
+            finally
+            {
+                targetKey?.Dispose();
+                pythonKey?.Dispose();
+                localKey?.Dispose();
             }
             return executePath;
         }

@@ -33,8 +33,9 @@ namespace TALDAVEL.Framework.Utils
                     foreach (XmlNode item in apsNode.ChildNodes)
                     {
                         // The first child whose Key matches wins; later duplicates are never read.
-                        // Comparison is ordinal and case-sensitive.
-                        if (item.Attributes["Key"].Value == key)
+                        // Comparison is ordinal and case-sensitive. Comments and children without
+                        // a Key are passed over.
+                        if (item.Attributes?["Key"]?.Value == key)
                         {
                             return item.Attributes["Value"].Value;
                         }
@@ -382,14 +383,15 @@ namespace TALDAVEL.Framework.Utils
                     return;
                 }
                 // Every matching record is updated, not just the first, so duplicates all get the
-                // same time.
+                // same time, read once from the clock.
+                DateTime now = DateTime.Now;
                 foreach (XmlNode oneNode in nodeLst)
                 {
                     if (oneNode.Attributes["ProjectPath"].Value == sPrjPath && this.ToGetProjectNameByPath(oneNode.Attributes["ProjectPath"].Value) == sPrjName)
                     {
                         // Written without zero padding, e.g. 2024-3-5 9:07:02 becomes "2024-3-5
                         // 9:7:2"; the sort above relies on DateTime.Parse accepting this form.
-                        oneNode.Attributes["LastOpenTime"].Value = DateTime.Now.Year.ToString() + "-" + DateTime.Now.Month.ToString() + "-" + DateTime.Now.Day.ToString() + " " + DateTime.Now.Hour.ToString() + ":" + DateTime.Now.Minute.ToString() + ":" + DateTime.Now.Second.ToString();
+                        oneNode.Attributes["LastOpenTime"].Value = now.Year.ToString() + "-" + now.Month.ToString() + "-" + now.Day.ToString() + " " + now.Hour.ToString() + ":" + now.Minute.ToString() + ":" + now.Second.ToString();
                     }
                     else
                     {

@@ -64,7 +64,10 @@ namespace TALDAVEL.Framework.Utils.Views
 
             // The measurement uses SimSun at 9 points, which matches the button font rather than
             // the label's own font.
-            Size size = g.MeasureString(sb.ToString(), new System.Drawing.Font("宋体", 9)).ToSize();
+            System.Drawing.Font measureFont = new System.Drawing.Font("宋体", 9);
+            Size size = g.MeasureString(sb.ToString(), measureFont).ToSize();
+            measureFont.Dispose();
+            g.Dispose();
 
             // The form is the measured text plus 200 pixels wide and plus 150 pixels tall. Because
             // the measured size is never negative, these are also the minimums.
@@ -415,14 +418,20 @@ namespace TALDAVEL.Framework.Utils.Views
                 if (result == System.Windows.Forms.DialogResult.OK)
                 {
                     // FileMode.Create overwrites an existing file. An error while writing is not
-                    // caught here and is raised on the Click event.
+                    // caught here and is raised on the Click event, after the file is closed.
                     System.IO.FileStream fr = new System.IO.FileStream(sfd.FileName, System.IO.FileMode.Create);
                     // StreamWriter defaults to UTF-8, so the report is saved as UTF-8 text.
                     System.IO.StreamWriter sw = new System.IO.StreamWriter(fr);
-                    sw.Write(content);
-                    sw.Flush();
-                    sw.Close();
-                    fr.Close();
+                    try
+                    {
+                        sw.Write(content);
+                        sw.Flush();
+                    }
+                    finally
+                    {
+                        sw.Close();
+                        fr.Close();
+                    }
                 }
             };
             this.pnlButtonContainer.Controls.Add(btnExport);
